@@ -697,13 +697,12 @@ IEnumerator StartTutorial5(){
 	
 	/// <summary>
 	/// UI callback for the sensitivity sliders: akce false is vertical (enable[3]), true is
-	/// horizontal (enable[5]). A step counts only when the saved value differs from 1.3; the float
-	/// is widened to double, so the exact stored 1.3f also counts as different.
+	/// horizontal (enable[5]). A step counts only when the saved value differs from 1.3.
 	/// </summary>
 	public void VerticalHorSlider(bool akce){
-		if(!akce && PlayerPrefs.GetFloat("VerticalFreeLook") != 1.3 && !enable[3]){
+		if(!akce && PlayerPrefs.GetFloat("VerticalFreeLook") != 1.3f && !enable[3]){
 			enable[3] = true;
-		} else {if(akce && PlayerPrefs.GetFloat("HorizontalFreeLook") != 1.3 && !enable[5])
+		} else {if(akce && PlayerPrefs.GetFloat("HorizontalFreeLook") != 1.3f && !enable[5])
 			enable[5] = true;}
 		
 	}

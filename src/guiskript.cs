@@ -99,11 +99,10 @@ public class guiskript : MonoBehaviour
         //xp
         float xpGet = PlayerPrefs.GetFloat("xp");
         // The displayed level is taken from the leading digits of the raw XP text. For example,
-        // 4500 gives "4 LVL" and 12345 gives "12 LVL". Values from 9999 up to 10000 take two
-        // digits, so 9999.5 shows "99 LVL".
+        // 4500 gives "4 LVL" and 12345 gives "12 LVL". From 10000 up the level takes two digits.
         string xpStr = xpGet.ToString();
 
-        if (xpGet < 9999f)
+        if (xpGet < 10000f)
             xpLevel.text = xpStr[0] + " LVL";
         else
             xpLevel.text = xpStr[0] + "" + xpStr[1] + " LVL";
