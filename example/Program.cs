@@ -58,8 +58,9 @@ public static class Program {
 				break;
 			case "enter":
 				var trigger = Najdi(s[1]);
-				if(trigger.activeInHierarchy){
-					trigger.SendMessage("OnTriggerEnter", Najdi(s[2]).GetComponent<Collider>());
+				var collider = Najdi(s[2]).GetComponent<Collider>();
+				if(trigger.activeInHierarchy && collider != null){
+					trigger.SendMessage("OnTriggerEnter", collider);
 				}
 				break;
 			case "destroy": UnityEngine.Object.Destroy(Najdi(s[1])); break;
@@ -81,7 +82,7 @@ public static class Program {
 
 	static void Ukaz(){
 		var sceny = Enumerable.Range(0, SceneManager.sceneCount).Select(i => SceneManager.GetSceneAt(i).name);
-		Console.WriteLine(FormattableString.Invariant($"scene {string.Join(" + ", sceny)}, time {Time.time:0.00}, timeScale {Time.timeScale}"));
+		Console.WriteLine(FormattableString.Invariant($"scene {string.Join(" + ", sceny)}, time {Time.time:0.00}, timeScale {Time.timeScale}, sound {AudioListener.volume}"));
 		foreach(var o in UnityEngine.Object.FindObjectsOfType<GameObject>()){
 			var r = "  " + o.name;
 			if(o.GetComponent<Text>() is Text t) r += " \"" + t.text + "\"";

@@ -65,6 +65,13 @@ public static class Scena {
 		g.ObjPaky.transform.parent = paka.transform;
 		g.ObjPaky.AddComponent<Animation>();
 		g.ObjPaky.AddComponent<AudioSource>();
+		g.ObjPaky.AddComponent<Collider>();
+		if(nazev == "1_Hradek"){
+			// At the castle the player stands by a note rather than a lever.
+			var zapisek = O("zapisek");
+			zapisek.AddComponent<SkriptNaText>().texxt = "The key lies under the stone.";
+			g.ObjPaky = zapisek;
+		}
 		g.textVgui = K<Text>("textVgui", false).gameObject;
 		g.shopButton = O("shopButton");
 		g.shopObj = Pole("shopObj", 2);
