@@ -13,13 +13,13 @@ namespace UnityEngine
         /// <summary>Builds the objects of the scene of that name, as Unity reads them from the scene file.</summary>
         public static Action<string> Builder;
 
-        internal class Volani { public MonoBehaviour kdo; public string metoda; public float kdy, opakovat; }
+        internal class Volani { public MonoBehaviour kdo; public string metoda; public double kdy; public float opakovat; }
         internal static readonly List<GameObject> objekty = new List<GameObject>();
         internal static readonly List<Coroutine> rutiny = new List<Coroutine>();
         internal static readonly List<Volani> volani = new List<Volani>();
         internal static readonly List<string> sceny = new List<string>(), seznam = new List<string>();
         internal static string nacitana;
-        internal static float cas;
+        internal static double cas;
         static readonly List<AsyncOperation> cekajici = new List<AsyncOperation>();
         static bool vSnimku;
         static int snimek;
@@ -44,7 +44,7 @@ namespace UnityEngine
         {
             vSnimku = true;
             snimek++;
-            cas += 0.02f * Time.timeScale;
+            cas += 0.02 * Time.timeScale;
             foreach (var skript in Skripty())
             {
                 if (!Bezi(skript))
@@ -184,7 +184,7 @@ namespace UnityEngine
         internal IEnumerator rutina;
         internal bool zastavena;
         internal int snimek;
-        internal float cekatDo;
+        internal double cekatDo;
     }
 
     public class WaitForSeconds
@@ -204,7 +204,7 @@ namespace UnityEngine
     public static class Time
     {
         /// <summary>Scaled time: it stands still while timeScale is 0.</summary>
-        public static float time => Host.cas;
+        public static float time => (float)Host.cas;
         public static float timeScale = 1f;
     }
 

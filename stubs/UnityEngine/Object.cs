@@ -125,7 +125,7 @@ namespace UnityEngine
 
         public void InvokeRepeating(string methodName, float time, float repeatRate)
         {
-            Host.volani.Add(new Host.Volani { kdo = this, metoda = methodName, kdy = Time.time + time, opakovat = repeatRate });
+            Host.volani.Add(new Host.Volani { kdo = this, metoda = methodName, kdy = Host.cas + time, opakovat = repeatRate });
         }
     }
 
