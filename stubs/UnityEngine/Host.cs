@@ -65,7 +65,8 @@ namespace UnityEngine
             {
                 if (v.opakovat < 0)
                     volani.Remove(v);
-                v.kdy += v.opakovat;
+                else
+                    v.kdy += v.opakovat;
                 if (!v.kdo.znicen)
                     Zavolej(v.kdo, v.metoda);
             }
