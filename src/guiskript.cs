@@ -461,6 +461,7 @@ public class guiskript : MonoBehaviour
             tlacitka[5].SetActive(true);
             Options[0].SetActive(true);
             Options[1].SetActive(false);
+            CrosHair.enabled = true;
         }
     }
 

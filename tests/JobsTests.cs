@@ -104,9 +104,10 @@ public class JobsTests {
 		Assert.True(Vidno("dalsiToasty2[0]") && Vidno("tlacitka[3]"));
 		Assert.False(Vidno("attack"));
 		Assert.Equal(0f, Time.timeScale);
+		Assert.False(Obj("CrosHair").GetComponent<Image>().enabled);
 		Do("key Escape");
 		Assert.False(Vidno("dalsiToasty2[0]"));
-		Assert.True(Vidno("attack"));
+		Assert.True(Vidno("attack") && Obj("CrosHair").GetComponent<Image>().enabled);
 		Assert.Equal(1f, Time.timeScale);
 	}
 
