@@ -519,6 +519,7 @@ public class guiskript : MonoBehaviour
 
     public void Restart()
     {
+        Time.timeScale = 1f;
         Application.LoadLevel(Application.loadedLevel);
     }
 

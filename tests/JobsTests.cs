@@ -182,6 +182,7 @@ public class JobsTests {
 		Assert.Equal("1_Hradek", Scena());
 		Do("wait 1", "click GUI dead", "click GUI Restart");
 		Assert.Equal("1_Hradek", Scena());
+		Assert.Equal(1f, Time.timeScale);
 		Assert.False(Vidno("dalsiToasty2[2]"));
 	}
 
