@@ -100,9 +100,12 @@ public class guiskript : MonoBehaviour
         float xpGet = PlayerPrefs.GetFloat("xp");
         // The displayed level is taken from the leading digits of the raw XP text. For example,
         // 4500 gives "4 LVL" and 12345 gives "12 LVL". From 10000 up the level takes two digits.
+        // Below 1000 the level is 0.
         string xpStr = xpGet.ToString();
 
-        if (xpGet < 10000f)
+        if (xpGet < 1000f)
+            xpLevel.text = "0 LVL";
+        else if (xpGet < 10000f)
             xpLevel.text = xpStr[0] + " LVL";
         else
             xpLevel.text = xpStr[0] + "" + xpStr[1] + " LVL";
@@ -198,8 +201,8 @@ public class guiskript : MonoBehaviour
 
         float tmp = xpGet;
 
-        // This takes the whole-thousand floor, from 2 up to 21. Anything below 2 falls to the
-        // final branch and uses 1, so 1500 gives a bar of 0.5 and 500 gives -0.5.
+        // This takes the whole-thousand floor, from 0 up to 21, so 1500 gives a bar of 0.5 and 500
+        // gives 0.5.
         if (tmp >= 2f && tmp < 3f)
         {
             tmp = 2f;
@@ -283,6 +286,10 @@ public class guiskript : MonoBehaviour
         else if (tmp >= 21f)
         {
             tmp = 21f;
+        }
+        else if (tmp < 1f)
+        {
+            tmp = 0f;
         }
         else
         {

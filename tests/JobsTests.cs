@@ -68,7 +68,7 @@ public class JobsTests {
 
 	[Fact]
 	public void XpLabelBarAndParityAcrossBands(){
-		foreach(var (xp, stitek, bar) in new[]{(1500f, "1 LVL", 0.5f), (9999f, "9 LVL", 1f), (10000f, "10 LVL", 0f), (12345f, "12 LVL", 0.35f), (25000f, "25 LVL", 0f)}){
+		foreach(var (xp, stitek, bar) in new[]{(500f, "0 LVL", 0.5f), (1500f, "1 LVL", 0.5f), (9999f, "9 LVL", 1f), (10000f, "10 LVL", 0f), (12345f, "12 LVL", 0.35f), (25000f, "25 LVL", 0f)}){
 			Zacni("1_les", "setfloat xp " + xp, "wait 0.02");
 			Assert.Equal(stitek, Napis("xpLevel"));
 			Assert.Equal(bar, Obj("xpBar").GetComponent<Slider>().value);
