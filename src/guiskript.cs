@@ -5,8 +5,6 @@ using System;
 using UnityEngine.SceneManagement;
 using UnityStandardAssets.ImageEffects;
 
-#pragma warning disable 108
-
 public class guiskript : MonoBehaviour
 {
     public GameObject[] tlacitka;
