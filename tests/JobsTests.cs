@@ -7,7 +7,7 @@ using Xunit;
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 /// <summary>
-/// One test a job of shared/JOBS.md, then the rules they rest on. Each loads the example's scene and
+/// One test a job of the scripts, then the rules they rest on. Each loads the example's scene and
 /// drives it with the example's commands, as a player would.
 /// </summary>
 public class JobsTests {
