@@ -728,8 +728,8 @@ IEnumerator StartTutorial5(){
 			StopCoroutine(LastTypeText);
 		}
 	
-		countText = message.ToCharArray().Length;
-		foreach (char letter in message.ToCharArray()) {
+		countText = message.Length;
+		foreach (char letter in message) {
 			tutText.text += letter;
 			if (audio) audio.PlayOneShot(sound);
 			TextAdd++;
