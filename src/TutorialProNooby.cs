@@ -92,7 +92,7 @@ public guiskript GUISkript;
 		if(akce){
 			StopAllCoroutines();
 			skip = true;
-			tutText.transform.gameObject.SetActive(false);
+			tutText.gameObject.SetActive(false);
 			ruka.SetActive(false);
 			SkipButton.SetActive(false);
 			SkipButtonWindow.SetActive(false);
@@ -651,7 +651,7 @@ IEnumerator StartTutorial5(){
 		LastTypeText = StartCoroutine(TypeText());
 		
 		yield return new WaitForSeconds(10f);
-		tutText.transform.gameObject.SetActive(false);
+		tutText.gameObject.SetActive(false);
 		ruka.SetActive(false);
 		SkipButton.SetActive(false);
 		NextButton.SetActive(false);
